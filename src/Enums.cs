@@ -495,3 +495,188 @@ internal class WaitUntilConverter : JsonConverter<WaitUntil>
         throw new System.Exception("Cannot marshal type WaitUntil");
     }
 }
+
+/// <summary>
+/// Wire strings are in ColorProfileConverter.cs.
+/// </summary>
+public enum ColorProfile
+{
+    Colorspingamma24,
+    Default,
+    Dp3,
+    Hdr10,
+    Rec2020,
+    Scrgblinear,
+    Srgb
+};
+
+/// <summary>
+/// Wire strings are in EngineVersionConverter.cs.
+/// </summary>
+public enum EngineVersion
+{
+    Latest,
+    Lts,
+    Stable
+};
+
+/// <summary>
+/// Wire strings are in FormatConverter.cs. Jpeg and Jpg are separate members.
+/// </summary>
+public enum Format
+{
+    Avif,
+    Html,
+    Jpeg,
+    Jpg,
+    Md,
+    Mhtml,
+    Mp4,
+    Pdf,
+    Png,
+    Svg,
+    Webm,
+    Webp
+};
+
+/// <summary>
+/// Wire strings are in FullpageModeConverter.cs.
+/// </summary>
+public enum FullPageMode
+{
+    Native,
+    Stitch
+};
+
+/// <summary>
+/// Wire strings are in ImgFitConverter.cs.
+/// </summary>
+public enum ImgFit
+{
+    Contain,
+    Cover,
+    Fill,
+    Inside,
+    Outside
+};
+
+/// <summary>
+/// Wire strings are in ImgPositionConverter.cs. Center and Centre are separate members.
+/// </summary>
+public enum ImgPosition
+{
+    Attention,
+    Bottom,
+    Center,
+    Centre,
+    East,
+    Entropy,
+    Left,
+    LeftBottom,
+    LeftTop,
+    North,
+    Northeast,
+    Northwest,
+    Right,
+    RightBottom,
+    RightTop,
+    South,
+    Southeast,
+    Southwest,
+    Top,
+    West
+};
+
+/// <summary>
+/// Wire strings are in MediaConverter.cs.
+/// </summary>
+public enum Media
+{
+    Print,
+    Screen
+};
+
+/// <summary>
+/// Wire strings are in PdfMarginConverter.cs. None is the text "none", not a JSON null.
+/// </summary>
+public enum PdfMargin
+{
+    Default,
+    Minimum,
+    None
+};
+
+/// <summary>
+/// Wire strings are in PdfOrientationConverter.cs.
+/// </summary>
+public enum PdfOrientation
+{
+    Landscape,
+    Portrait
+};
+
+/// <summary>
+/// Wire strings are in PdfPageSizeConverter.cs. The prefixed members are the capitalised strings,
+/// the unprefixed ones the lowercase strings.
+/// </summary>
+public enum PdfPageSize
+{
+    PdfPageSizeA0,
+    PdfPageSizeA1,
+    PdfPageSizeA2,
+    PdfPageSizeA3,
+    PdfPageSizeA4,
+    PdfPageSizeA5,
+    PdfPageSizeA6,
+    PdfPageSizeLedger,
+    PdfPageSizeLegal,
+    PdfPageSizeLetter,
+    PdfPageSizeTabloid,
+    A0,
+    A1,
+    A2,
+    A3,
+    A4,
+    A5,
+    A6,
+    Ledger,
+    Legal,
+    Letter,
+    Tabloid
+};
+
+/// <summary>
+/// Wire strings are in ResponseTypeConverter.cs. None is the text "none", not a JSON null.
+/// </summary>
+public enum ResponseType
+{
+    Base64,
+    Binary,
+    Json,
+    Jsondebug,
+    None
+};
+
+/// <summary>
+/// Wire strings are in S3StorageclassConverter.cs. The unprefixed members are the upper-case
+/// strings, the prefixed ones the lower-case strings.
+/// </summary>
+public enum S3Storageclass
+{
+    DeepArchive,
+    Glacier,
+    IntelligentTiering,
+    OnezoneIa,
+    Outposts,
+    ReducedRedundancy,
+    Standard,
+    StandardIa,
+    S3StorageclassDeepArchive,
+    S3StorageclassGlacier,
+    S3StorageclassIntelligentTiering,
+    S3StorageclassOnezoneIa,
+    S3StorageclassOutposts,
+    S3StorageclassReducedRedundancy,
+    S3StorageclassStandard,
+    S3StorageclassStandardIa
+};
