@@ -35,4 +35,34 @@ public class ConverterTests
         Assert.Equal(member, read);
         Assert.Equal(json, JsonSerializer.Serialize(read, member.GetType(), Converter.Settings));
     }
+
+    public static TheoryData<Type> Enums =>
+        new(typeof(Converter).Assembly.GetExportedTypes().Where(t => t.IsEnum));
+
+    [Theory]
+    [MemberData(nameof(Enums))]
+    public void EveryMemberRoundTripsAndUnknownValuesThrow(Type type)
+    {
+        foreach (var member in Enum.GetValues(type))
+        {
+            var json = JsonSerializer.Serialize(member, type, Converter.Settings);
+            Assert.Equal(JsonValueKind.String, JsonDocument.Parse(json).RootElement.ValueKind);
+            Assert.Equal(member, JsonSerializer.Deserialize(json, type, Converter.Settings));
+        }
+
+        var read = Assert.ThrowsAny<Exception>(
+            () => JsonSerializer.Deserialize("\"unknown\"", type, Converter.Settings));
+        Assert.Equal("Cannot unmarshal type " + type.Name, read.Message);
+        var write = Assert.ThrowsAny<Exception>(
+            () => JsonSerializer.Serialize(Enum.ToObject(type, 999), type, Converter.Settings));
+        Assert.Equal("Cannot marshal type " + type.Name, write.Message);
+    }
+
+    [Theory]
+    [InlineData("null", typeof(PdfMargin))]
+    [InlineData("1", typeof(PdfOrientation))]
+    public void NonStringTokenThrows(string json, Type type)
+    {
+        Assert.ThrowsAny<Exception>(() => JsonSerializer.Deserialize(json, type, Converter.Settings));
+    }
 }
