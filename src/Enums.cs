@@ -540,7 +540,7 @@ public enum Format
 };
 
 /// <summary>
-/// Wire strings are in FullpageModeConverter.cs.
+/// Wire strings are in FullPageModeConverter.cs.
 /// </summary>
 public enum FullPageMode
 {
