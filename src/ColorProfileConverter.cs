@@ -19,8 +19,7 @@ internal class ColorProfileConverter : JsonConverter<ColorProfile>
     {
         // A JSON null gives null here and falls through to the throw. A number token makes
         // GetString itself throw. Matching is ordinal and case-sensitive, so "SRGB" is rejected.
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "colorspingamma24":
                 return ColorProfile.Colorspingamma24;

@@ -17,8 +17,7 @@ internal class EngineVersionConverter : JsonConverter<EngineVersion>
         Type typeToConvert,
         JsonSerializerOptions options)
     {
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "latest":
                 return EngineVersion.Latest;

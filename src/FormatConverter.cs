@@ -20,8 +20,7 @@ internal class FormatConverter : JsonConverter<Format>
     {
         // Only exact lowercase strings match, so "PNG" or " png" throws. A JSON null also throws,
         // since null matches no case.
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "avif":
                 return Format.Avif;

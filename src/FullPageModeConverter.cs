@@ -17,8 +17,7 @@ internal class FullPageModeConverter : JsonConverter<FullPageMode>
         Type typeToConvert,
         JsonSerializerOptions options)
     {
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "native":
                 return FullPageMode.Native;

@@ -19,8 +19,7 @@ internal class ImgFitConverter : JsonConverter<ImgFit>
     {
         // Null, a non-string token, or a keyword in another case throws. There is no default fit
         // for unknown input.
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "contain":
                 return ImgFit.Contain;

@@ -20,8 +20,7 @@ internal class ImgPositionConverter : JsonConverter<ImgPosition>
     {
         // Comparison is ordinal, with no trimming or case folding. Null and any unlisted text end
         // at the throw.
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "attention":
                 return ImgPosition.Attention;

@@ -17,8 +17,7 @@ internal class MediaConverter : JsonConverter<Media>
         Type typeToConvert,
         JsonSerializerOptions options)
     {
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "print":
                 return Media.Print;

@@ -17,8 +17,7 @@ internal class PdfMarginConverter : JsonConverter<PdfMargin>
         Type typeToConvert,
         JsonSerializerOptions options)
     {
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "default":
                 return PdfMargin.Default;

@@ -17,8 +17,7 @@ internal class PdfOrientationConverter : JsonConverter<PdfOrientation>
         Type typeToConvert,
         JsonSerializerOptions options)
     {
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "landscape":
                 return PdfOrientation.Landscape;

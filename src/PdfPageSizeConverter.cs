@@ -19,8 +19,7 @@ internal class PdfPageSizeConverter : JsonConverter<PdfPageSize>
     {
         // Matching is ordinal, so only the exact capitalised or all-lowercase forms are accepted.
         // "LETTER", "letter " and a JSON null all throw.
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             // Capitalised text maps to the members with the PdfPageSize prefix: "A4" reads as
             // PdfPageSizeA4 and "a4" as A4. This naming runs opposite to S3StorageclassConverter,

@@ -19,8 +19,7 @@ internal class ResponseTypeConverter : JsonConverter<ResponseType>
     {
         // Matching is case-sensitive and untrimmed, so "JSON" or "json " throws. "jsondebug" is
         // one word with no separator.
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             case "base64":
                 return ResponseType.Base64;

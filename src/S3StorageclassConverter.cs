@@ -20,8 +20,7 @@ internal class S3StorageclassConverter : JsonConverter<S3Storageclass>
     {
         // Ordinal match with underscores required: "Standard", "standard-ia" and "STANDARD IA"
         // throw, as do null and a non-string token.
-        var value = reader.GetString();
-        switch (value)
+        switch (reader.GetString())
         {
             // Upper-case strings map to the unprefixed members, so "STANDARD" reads as Standard
             // while "standard" reads as S3StorageclassStandard. This prefix pattern is the reverse
